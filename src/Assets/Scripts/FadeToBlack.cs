@@ -1,0 +1,40 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class FadeToBlack : MonoBehaviour
+{
+    CanvasGroup cnavas;
+    static FadeToBlack main;
+    void Awake()
+    {
+        cnavas = GetComponent<CanvasGroup>();
+        DontDestroyOnLoad(this);
+        main = this;
+    }
+
+    public static void StartGame()
+    {
+        main.StartCoroutine(main.LoadIntoGame());
+    }
+
+    public IEnumerator LoadIntoGame()
+    {
+        float timer = 0;
+        while (timer < 1)
+        {
+            timer += Time.deltaTime;
+            cnavas.alpha = timer;
+            yield return null;
+        }
+        yield return SceneManager.LoadSceneAsync(1);
+        timer = 0;
+        while (timer < 1)
+        {
+            timer += Time.deltaTime;
+            cnavas.alpha = 1 - timer;
+            yield return null;
+        }
+    }
+}

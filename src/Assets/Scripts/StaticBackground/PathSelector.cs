@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PathSelector : MonoBehaviour
+{
+    static public PathSelector main;
+    void Awake()
+    {
+        main = this;
+        gameObject.SetActive(false);
+    }
+}
