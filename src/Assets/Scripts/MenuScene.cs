@@ -10,6 +10,7 @@ public class MenuScene : MonoBehaviour
         if(Input.GetKeyDown(KeyCode.Space))
         {
             FadeToBlack.StartGame();
+            gone = true;
         }
     }
 }
