@@ -1,6 +1,4 @@
 // Stand-in for Unity's Vector2, with its implicit conversions to and from Vector3.
-using System;
-
 namespace UnityEngine
 {
     public struct Vector2
@@ -16,7 +14,7 @@ namespace UnityEngine
 
         public static float Distance(Vector2 a, Vector2 b)
         {
-            return MathF.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y));
+            return Vector3.Distance(a, b);
         }
 
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
