@@ -121,7 +121,7 @@ public class GameTests
         Play.StartGame();
         Play.Cross("cat");
         Play.Type("\n");
-        Play.Cross("hat");
+        Play.Cross("est");
         Play.Type("\t\n");
         Play.Type("y");
         Assert.DoesNotContain("y", Play.Slots("Guide"));

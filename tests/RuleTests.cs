@@ -15,19 +15,22 @@ public class RuleTests
     }
 
     [Fact]
-    public void APrefilledSlotComesBeforeTheTypedLetterAndABlueSlotMustMatchItsPartner()
+    public void APrefilledSlotComesBeforeTheTypedLetterWhichMeetsItsOwnSlotsRuleAndABlueSlotMustMatchItsPartner()
     {
         Play.StartGame();
         Play.Cross("cat");
         Play.Type("\n");
         Assert.Equal("t___", Play.Slots("West"));
-        Play.Type("h");
-        Assert.Equal("th__", Play.Slots("West"));
-        Play.Type("ax");
+        Play.Type("x");
+        Play.AssertError("Red letters must be vowels");
+        Assert.Equal("t___", Play.Slots("West"));
+        Play.Type("e");
+        Assert.Equal("te__", Play.Slots("West"));
+        Play.Type("sx");
         Play.AssertError("Blue Letters Must Match");
-        Assert.Equal("tha_", Play.Slots("West"));
+        Assert.Equal("tes_", Play.Slots("West"));
         Play.Type("t");
-        Assert.Equal("that", Play.Slots("West"));
+        Assert.Equal("test", Play.Slots("West"));
     }
 
     [Fact]

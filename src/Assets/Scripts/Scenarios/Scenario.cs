@@ -61,6 +61,9 @@ public class Scenario : MonoBehaviour
         if (allLetters[currentString.Length].thisRestriction == ScenarioLetterDisplay.RestrictionType.Prefilled)
         {
             currentString += allLetters[currentString.Length].prefillLetter;
+            //The typed letter goes in the next slot, so it has to meet that slot's restriction
+            if (currentString.Length < allLetters.Count && !allLetters[currentString.Length].CheckRestriction(currentString, _newChar))
+                return;
         }
         //Add to our current string as long it is smaller then the number of letters required
         if (currentString.Length < allLetters.Count)
