@@ -128,7 +128,7 @@ public class GameTests
         Play.Seconds(4);
         Assert.Equal("Back again? Spell yes to go home.", Play.Text("Dialogue"));
         Assert.Equal("___", Play.Slots("Guide"));
-        Play.Type("yes");
+        Play.Type("yes\bs");
         Play.Seconds(4);
         Assert.Equal("Safe travels.", Play.Text("Dialogue"));
         Assert.Equal(Play.Find("Shore").transform.position + Vector3.up * 0.1f, Play.Find("Player").transform.position);

@@ -21,6 +21,8 @@ public class Encounter : Scenario
     }
     public override void WordAccepted()
     {
+        //Take no more keys while the outro plays, so the word can't be accepted twice
+        EndScenario();
         StartCoroutine(PlayDialogue(outroText, base.WordAccepted));
     }
     public override Vector3[] GetMovementPoints()
