@@ -5,11 +5,11 @@ using UnityEngine.SceneManagement;
 
 public class FadeToBlack : MonoBehaviour
 {
-    CanvasGroup cnavas;
+    CanvasGroup canvasGroup;
     static FadeToBlack main;
     void Awake()
     {
-        cnavas = GetComponent<CanvasGroup>();
+        canvasGroup = GetComponent<CanvasGroup>();
         DontDestroyOnLoad(this);
         main = this;
     }
@@ -25,7 +25,7 @@ public class FadeToBlack : MonoBehaviour
         while (timer < 1)
         {
             timer += Time.deltaTime;
-            cnavas.alpha = timer;
+            canvasGroup.alpha = timer;
             yield return null;
         }
         yield return SceneManager.LoadSceneAsync(1);
@@ -33,7 +33,7 @@ public class FadeToBlack : MonoBehaviour
         while (timer < 1)
         {
             timer += Time.deltaTime;
-            cnavas.alpha = 1 - timer;
+            canvasGroup.alpha = 1 - timer;
             yield return null;
         }
     }
