@@ -42,11 +42,11 @@ public class GameTests
         string partway = Play.Text("Dialogue");
         Assert.True(partway.Length > 1 && partway.Length < opening.Length && opening.StartsWith(partway));
         Assert.Equal("", Play.Slots("Bridge"));
-        Assert.False(CameraController.cameraIntiated);
+        Assert.False(CameraController.cameraInitiated);
         Play.Seconds(5);
         Assert.Equal(" ", Play.Text("Dialogue"));
         Assert.Equal("___", Play.Slots("Bridge"));
-        Assert.True(CameraController.cameraIntiated);
+        Assert.True(CameraController.cameraInitiated);
         Play.Type("c");
         Assert.Equal("__c", Play.Slots("Bridge"));
     }

@@ -18,7 +18,7 @@ public static class Play
         KeyboardInput.OnBackSpace = null;
         ScenarioManager.ScenarioStarted = null;
         ScenarioManager.ScenarioEnded = null;
-        CameraController.cameraIntiated = false;
+        CameraController.cameraInitiated = false;
         Scenes.Register();
         SceneManager.LoadSceneAsync(scene);
         Frame();

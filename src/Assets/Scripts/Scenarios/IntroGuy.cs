@@ -16,6 +16,6 @@ public class IntroGuy : MonoBehaviour
         manager.StartGame();
         encounter.dialogueBox.text = " ";
         encounter.introText = introSet;
-        CameraController.cameraIntiated = true;
+        CameraController.cameraInitiated = true;
     }
 }

@@ -19,7 +19,7 @@ public class CameraController : MonoBehaviour
     private FocusEntity additionalFocus;
     private bool isMinDistance;
 
-    public static bool cameraIntiated = false;
+    public static bool cameraInitiated = false;
     void Awake()
     {
         mainCamera = Camera.main.transform;
@@ -30,7 +30,7 @@ public class CameraController : MonoBehaviour
     void Update()
     {
 
-        if(!cameraIntiated)
+        if(!cameraInitiated)
         {
             return;
         }
