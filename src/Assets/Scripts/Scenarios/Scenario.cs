@@ -77,7 +77,7 @@ public class Scenario : MonoBehaviour
     }
     void TextFinished()
     {
-        bool isSpecific = doesRequireSpecificPasswordWord ? currentString == specificPassword.ToString() : true;
+        bool isSpecific = doesRequireSpecificPasswordWord ? currentString == specificPassword : true;
         if (DictionaryParser.IsWordLegal(currentString) && currentString.Length == allLetters.Count && isSpecific)
         {
             foreach(ScenarioLetterDisplay display in allLetters)
