@@ -36,8 +36,8 @@ public class ScenarioLetterDisplay : MonoBehaviour
         if (thisRestriction >= RestrictionType.Vowel)
         {
             //Set our restriciton color
-            mat.color = colorsForRestrictions[((int)thisRestriction) - 2];
-            letterDisplay.color = colorsForRestrictions[((int)thisRestriction) - 2];
+            mat.color = colorsForRestrictions[(int)thisRestriction - (int)RestrictionType.Vowel];
+            letterDisplay.color = colorsForRestrictions[(int)thisRestriction - (int)RestrictionType.Vowel];
         }
 
         if (thisRestriction == RestrictionType.Prefilled)
