@@ -54,17 +54,15 @@ public class Scenario : MonoBehaviour
     {
         if (currentString.Length >= allLetters.Count)
             return;
-        if (!allLetters[currentString.Length].CheckRestriction(currentString, _newChar))
-            return;
 
         //If their selection is pre-filled, Lets add that preset selection aswell
         if (allLetters[currentString.Length].thisRestriction == ScenarioLetterDisplay.RestrictionType.Prefilled)
         {
             currentString += allLetters[currentString.Length].prefillLetter;
-            //The typed letter goes in the next slot, so it has to meet that slot's restriction
-            if (currentString.Length < allLetters.Count && !allLetters[currentString.Length].CheckRestriction(currentString, _newChar))
-                return;
         }
+        //The typed letter has to meet the restriction of the slot it goes in, which is after a prefilled one
+        if (currentString.Length < allLetters.Count && !allLetters[currentString.Length].CheckRestriction(currentString, _newChar))
+            return;
         //Add to our current string as long it is smaller then the number of letters required
         if (currentString.Length < allLetters.Count)
         {
